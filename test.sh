@@ -13,6 +13,8 @@ printf '12\n7\n' >"$t/in.txt"
 printf 'older, longer content\nthat must go\n' >"$t/out.csv"
 run I "$t/in.txt" "$t/out.csv"
 check "column I over 12 and 7 writes exactly =I12 and =I7" cmp -s "$t/out.csv" <(printf '=I12\n=I7\n')
+run I "$t/in.txt" "$t/in.txt"
+check "the same path for INPUTFILE and OUTPUTFILE turns the list in place" cmp -s "$t/in.txt" <(printf '=I12\n=I7\n')
 
 out=$(run I "$t/missing.txt" "$t/none.csv")
 check "a missing INPUTFILE is reported" [ "$out" = "Infile: $t/missing.txt Does not exist." ]

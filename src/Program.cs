@@ -24,12 +24,12 @@ namespace ExcelIndex
                 return;
             }
 
+            string[] lines = File.ReadAllLines(Indexes);
+
             // Deleting first means a stale output never survives a run; WriteAllLines would
             // overwrite anyway.
             if (File.Exists(Outcsv))
                 File.Delete(Outcsv);
-
-            string[] lines = File.ReadAllLines(Indexes);
 
             for(int i = 0; i < lines.Length; i++){
                 // Each line becomes "=" + column + line unchanged, so "I" and "12" give "=I12"; a
